@@ -1,0 +1,8 @@
+public class Constants
+{
+	public enum drivingPhase
+	{
+		Drive,
+		Brake
+	}
+}

@@ -1,0 +1,14 @@
+public class Initial : IGameState
+{
+	public void OnEnter()
+	{
+	}
+
+	public void OnExit()
+	{
+	}
+
+	public void Update()
+	{
+	}
+}
