@@ -75,11 +75,11 @@ public class SteeringWheel : MonoBehaviour
 			// toward.
 			if(lerpStartAcum > 0)
 			{
-				angle = Mathf.Lerp(lerpStartAngle, 360.0f , timeToLerp);
+				angle = Mathf.Lerp(lerpStartAngle, 0.0f , timeToLerp);
 			}
 			else
 			{
-				angle = Mathf.Lerp(lerpStartAngle, 0.0f , timeToLerp);
+				angle = Mathf.Lerp(lerpStartAngle, 360.0f , timeToLerp);
 			}
 
 			transform.localRotation = Quaternion.Euler(0, 0, angle);

@@ -17,6 +17,7 @@ public class GameTest
 		Engine.Clear();
 		PlayerPrefs.DeleteAll();
 		Console.SetOut(output);
+		UICamera.lastHit = new RaycastHit();
 	}
 
 	protected static GameManager Manager => GameManager.Instance;
@@ -25,6 +26,13 @@ public class GameTest
 	protected static void Boot()
 	{
 		Program.Boot();
+		Engine.Run(0.1f);
+	}
+
+	protected static void BootInLevel(int level)
+	{
+		Boot();
+		Manager.LoadLevel(level);
 		Engine.Run(0.1f);
 	}
 
