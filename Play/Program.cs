@@ -36,16 +36,13 @@ public static class Program
 	{
 		GameManager manager = new GameObject("GameManager").AddComponent<GameManager>();
 		Prefabs prefabs = new Prefabs();
-		prefabs.windowPreClose = new GameObject("windowPreClose");
-		RateButton(prefabs.windowPreClose);
-		prefabs.windowMainMenu = new GameObject("windowMainMenu");
-		prefabs.windowLevelSelection = new GameObject("windowLevelSelection");
-		prefabs.windowVictory = new GameObject("windowVictory");
+		foreach (var field in typeof(Prefabs).GetFields())
+		{
+			field.SetValue(prefabs, new GameObject(field.Name));
+		}
 		prefabs.windowVictory.AddComponent<WindowVictory>();
-		prefabs.windowEndGame = new GameObject("windowEndGame");
-		prefabs.windowFailure = new GameObject("windowFailure");
 		prefabs.windowFailure.AddComponent<WindowFailure>();
-		prefabs.popUpRateMe = new GameObject("popUpRateMe");
+		RateButton(prefabs.windowPreClose);
 		ButtonRateMe button = RateButton(prefabs.popUpRateMe);
 		button.spriteTextOne = Child("textOne", prefabs.popUpRateMe).AddComponent<UISprite>();
 		button.spriteTextTwo = Child("textTwo", prefabs.popUpRateMe).AddComponent<UISprite>();

@@ -13,7 +13,6 @@ public class UICamera
 
 	public enum ClickNotification
 	{
-		None,
-		Always
+		None
 	}
 }

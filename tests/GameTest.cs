@@ -5,9 +5,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>
-/// Each test starts from an empty world and no saved values, and reads what the stand-ins print.
-/// </summary>
+// Each test starts from an empty world and no saved values, and reads what the stand-ins print.
 public class GameTest
 {
 	protected StringWriter output = new StringWriter();
