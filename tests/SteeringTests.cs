@@ -31,6 +31,9 @@ public class SteeringTests : GameTest
 		wheel.SendMessage("OnPress", false);
 		Engine.Run(0.24f);
 		Assert.InRange(wheel.transform.localRotation.eulerAngles.z, 343.5f, 346);
+		wheel.SendMessage("OnPress", true);
+		Engine.Run(0.3f);
+		Assert.InRange(wheel.transform.localRotation.eulerAngles.z, 343.5f, 346);
 	}
 
 	[Fact]
