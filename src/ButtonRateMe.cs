@@ -37,8 +37,7 @@ public class ButtonRateMe : MonoBehaviour
 				GoogleAnalytics.instance.LogEvent("Backpage button click", "Rate (Open store)");
 			}
 
-			string appurl = "market://details?id=com.valratro.moderntaxidriving3d";
-			Application.OpenURL(appurl); 
+			Application.OpenURL("market://details?id=com.valratro.moderntaxidriving3d");
 			
 			if(parentWindow != null)
 			{

@@ -10,7 +10,7 @@ public class WindowVictory : Window
 		// The rate popup shows once only, on level index 2, and the flag is saved right away.
 		if(!PlayerInfo.rateMeShown && Singleton<GameManager>.Instance.currentLevelIndex == 2)
 		{
-			GameObject windowRateMe = (GameObject) Instantiate(Singleton<GameManager>.Instance.prefabs.popUpRateMe);
+			Instantiate(Singleton<GameManager>.Instance.prefabs.popUpRateMe);
 			PlayerInfo.rateMeShown = true;
 			PlayerInfo.SaveValues();
 		}
