@@ -179,10 +179,8 @@ public class GameManager : Singleton<GameManager> {
         }
 
         AsyncOperation asyncOperation = Application.LoadLevelAdditiveAsync("MainMenu");
-        float loadingTime = 0;
         while (!asyncOperation.isDone)
         {
-            loadingTime += Time.deltaTime;
             yield return null;
         }
         DestroyImmediate(GameObject.FindGameObjectWithTag("LOADING"));
@@ -253,9 +251,7 @@ public class GameManager : Singleton<GameManager> {
 
         // The scene name is zero-padded, so index 7 loads "Level007".
         AsyncOperation asyncOperation = Application.LoadLevelAdditiveAsync("Level" + Instance.currentLevelIndex.ToString("000")); 
-        float loadingTime = 0;
         while (!asyncOperation.isDone) {
-            loadingTime += Time.deltaTime;//while not loaded
             yield return null;
         }
         DestroyImmediate(GameObject.FindGameObjectWithTag("LOADING"));
@@ -283,9 +279,7 @@ public class GameManager : Singleton<GameManager> {
         }
 
         AsyncOperation asyncOperation = Application.LoadLevelAdditiveAsync("MainMenu");
-        float loadingTime = 0;
         while (!asyncOperation.isDone) {
-            loadingTime += Time.deltaTime;
             yield return null;
         }
         DestroyImmediate(GameObject.FindGameObjectWithTag("LOADING"));
